@@ -1,5 +1,3 @@
-using UnityEngine;
-
 namespace Fidelity.UserSettings
 {
     public class PlayerPrefsProvider : ISettingsProvider
